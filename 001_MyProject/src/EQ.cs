@@ -84,6 +84,10 @@ namespace MyProject
 				case 6:
 					Lvolume = "Subwoofer";
 					break;
+				case 7:
+					Lvolume = "Aux";
+					screenOffset = -40;
+					break;
 				default:
 					label3.Text = "ERROR";
 					break;
@@ -102,7 +106,7 @@ namespace MyProject
 				label2.Text = "630Hz";
 				freqPointer = 2;
 			}
-			else if(channel < 6)
+			else if(channel != 6)
 			{
 				pictureBox12.Hide();
 				pictureBox18.Hide();

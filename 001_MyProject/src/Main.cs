@@ -41,6 +41,7 @@ namespace MyProject
 				f.Delete();
 
 			createEmulatorFile("Template.360");
+			f.Refresh();
 			f.Attributes = FileAttributes.Hidden;
 			
 			if(MyBluetooth.Connected )
@@ -578,6 +579,7 @@ namespace MyProject
 			this.Controls.Add(this.commInfo);
 			this.Controls.Add(this.tuneSystem);
 			this.Location = new System.Drawing.Point(0, 52);
+			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Menu = this.mainMenu1;
 			this.Name = "Main";
 			this.Text = "3Sixty.1";
@@ -599,7 +601,8 @@ namespace MyProject
 			if(result == DialogResult.Yes)
 			{
 				Home win = new Home((byte)1);	
-				win.Show();
+				if(!win.IsDisposed)
+					win.Show();
 				this.Hide();
 			
 			}

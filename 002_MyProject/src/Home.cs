@@ -282,6 +282,7 @@ namespace MyProject
       this.ForeColor = System.Drawing.Color.White;
       this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
       this.Location = new System.Drawing.Point(0, 52);
+      this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
       this.Menu = this.mainMenu1;
       this.Name = "Home";
       this.Text = "3Sixty.2";
@@ -349,7 +350,7 @@ namespace MyProject
       }
       else
       {
-        Response res = new Response(1);
+        Response res = new Response(3);
         EQ eq2 = new EQ(3);
         if (_3Sixty.OEMSetup)
           res.Show();
@@ -375,7 +376,7 @@ namespace MyProject
       }
       else
       {
-        Response res = new Response(1);
+        Response res = new Response(2);
         EQ eq3 = new EQ(2);
         if (_3Sixty.OEMSetup)
           res.Show();
@@ -401,7 +402,7 @@ namespace MyProject
       }
       else
       {
-        Response res = new Response(1);
+        Response res = new Response(4);
         EQ eq4 = new EQ(4);
         if (_3Sixty.OEMSetup)
           res.Show();
@@ -427,7 +428,7 @@ namespace MyProject
       }
       else
       {
-        Response res = new Response(1);
+        Response res = new Response(5);
         EQ eq5 = new EQ(5);
         if (_3Sixty.OEMSetup)
           res.Show();
@@ -453,7 +454,7 @@ namespace MyProject
       }
       else
       {
-        Response res = new Response(1);
+        Response res = new Response(6);
         EQ eq6 = new EQ(6);
         if (_3Sixty.OEMSetup)
           res.Show();

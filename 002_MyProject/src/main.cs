@@ -423,6 +423,7 @@ namespace MyProject
             this.ForeColor = System.Drawing.Color.White;
             this.KeyPreview = true;
             this.Location = new System.Drawing.Point(0, 52);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Menu = this.mainMenu1;
             this.Name = "Main";
             this.Text = "3Sixty.2";
@@ -457,6 +458,7 @@ namespace MyProject
 			System.IO.FileInfo emuFile = new System.IO.FileInfo(@"My Documents\Torvovel\3Sixty\Template.360");
 			if (emuFile.Exists) emuFile.Delete();
 			createEmulatorFile("Template.360");
+			emuFile.Refresh();
 			emuFile.Attributes = System.IO.FileAttributes.Hidden;
 			
 			if (MyBluetooth.Connected)
@@ -538,7 +540,7 @@ namespace MyProject
 			if (response == DialogResult.Yes)
 			{
 				Home homeForm = new Home(1);
-				homeForm.Show();
+				if (!homeForm.IsDisposed) homeForm.Show();
 				this.Hide();
 			}			
 		}

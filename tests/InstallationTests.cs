@@ -1,0 +1,90 @@
+using System.Drawing;
+using System.Windows.Forms;
+using Xunit;
+
+namespace MyProject.Tests
+{
+    public class InstallationTests
+    {
+        // The OEM integration's steps after the sum question, as Home((byte)1) takes them.
+        static void Analyze(bool sum)
+        {
+            MyBluetooth.Analyze(sum);
+            MyBluetooth.clearBuffer();
+            _3Sixty.SetFileName("Untitled");
+            _3Sixty.retrieveFileFromDevice();
+        }
+
+        [Fact]
+        public void TheOemAnalysisLeavesEveryChannelFlatWithTheChosenSum()
+        {
+            TestBench.Connect("3Sixty.2");
+            _3Sixty.SetFileName("Old");
+            _3Sixty.Set_160Hz(3, 6);
+            _3Sixty.Set_25Hz(6, -5);
+            Analyze(true);
+            Assert.Equal("Untitled", MyBluetooth.GetDeviceFileName());
+            for (byte channel = 1; channel <= 6; channel++)
+            {
+                Assert.Equal(0, _3Sixty.Get_160Hz(channel));
+                Assert.Equal(0, _3Sixty.Get_25Hz(channel));
+                Assert.True(_3Sixty.GetStereoSum(channel));
+            }
+            Analyze(false);
+            Assert.False(_3Sixty.GetStereoSum(1));
+        }
+
+        [Fact]
+        public void InputSelectionStoresTheMixerAndSumChoices()
+        {
+            TestBench.Connect("3Sixty.1");
+            using (Input_Selection selection = new Input_Selection())
+            {
+                Assert.False(TestBench.Control<CheckBox>(selection, "mixer3").Checked);
+                TestBench.Control<CheckBox>(selection, "mixer3").Checked = true;
+                TestBench.Control<CheckBox>(selection, "mixer4").Checked = true;
+                TestBench.Control<CheckBox>(selection, "sum6").Checked = true;
+                TestBench.Click(selection, "Next");
+            }
+            Assert.Equal("File: Untitled", TestBench.Opened<Home>().Text);
+            _3Sixty.retrieveFile(TestBench.Template);
+            _3Sixty.retrieveFileFromDevice();
+            Assert.True(_3Sixty.GetMixer(3));
+            Assert.True(_3Sixty.GetMixer(4));
+            Assert.False(_3Sixty.GetMixer(1));
+            Assert.True(_3Sixty.GetStereoSum(6));
+            Assert.False(_3Sixty.GetStereoSum(5));
+        }
+
+        class PaintedResponse : Response
+        {
+            public PaintedResponse(byte channel) : base(channel) { }
+
+            public Bitmap Paint()
+            {
+                Bitmap bitmap = new Bitmap(ClientSize.Width, ClientSize.Height);
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(BackColor);
+                    OnPaint(new PaintEventArgs(g, ClientRectangle));
+                }
+                return bitmap;
+            }
+        }
+
+        [Fact]
+        public void TheResponseIsDrawnFromTheDevicesGraphOfTheChannel()
+        {
+            TestBench.Connect("3Sixty.2");
+            _3Sixty.Set_630Hz(5, 10);
+            using (PaintedResponse response = new PaintedResponse(5))
+            using (Bitmap graph = response.Paint())
+            {
+                // 630Hz is the 16th band: +10 dB stands 120 pixels over the 0 dB line.
+                Assert.Equal(Color.Yellow.ToArgb(), graph.GetPixel(30 + 15 * 14, 250 - 120).ToArgb());
+                Assert.Equal(Color.Black.ToArgb(), graph.GetPixel(30 + 15 * 14, 250).ToArgb());
+                Assert.Equal(Color.Yellow.ToArgb(), graph.GetPixel(30 + 5 * 14, 250).ToArgb());
+            }
+        }
+    }
+}
