@@ -24,10 +24,25 @@ namespace MyProject.Tests
         }
 
         [Fact]
-        public void TheLevelIsTheConnectedDevices()
+        public void ConnectWithNothingSelectedShowsAMessageAndStays()
+        {
+            TestBench.Offline();
+            using (Discover discover = new Discover())
+            using (TestBench.Answer("Connect", DialogResult.OK))
+                TestBench.Click(discover, "Connect");
+            Assert.Equal(new[] { "Connect" }, TestBench.Answered);
+            Assert.False(MyBluetooth.Connected);
+        }
+
+        [Fact]
+        public void A3Sixty2DeviceIsReportedByItsLevelAndGets3Sixty1sAdvice()
         {
             TestBench.Connect("3Sixty.2");
             Assert.Equal("2", MyBluetooth.GetLevel());
+            using (TestBench.Answer("3Sixty.2 Device Found", DialogResult.OK))
+                new Main().Dispose();
+            Assert.Equal(new[] { "3Sixty.2 Device Found" }, TestBench.Answered);
+            Assert.True(MyBluetooth.Connected);
         }
 
         [Fact]
@@ -35,8 +50,7 @@ namespace MyProject.Tests
         {
             TestBench.Connect("3Sixty.2");
             _3Sixty.Set_630Hz(1, 3);
-            _3Sixty.retrieveFile(TestBench.Template);
-            _3Sixty.retrieveFileFromDevice();
+            TestBench.ReloadFromDevice();
             Assert.Equal(3, _3Sixty.Get_630Hz(1));
             Assert.Equal(3, _3Sixty.Get_630Hz(2));
             Assert.Equal(0, _3Sixty.Get_630Hz(3));
@@ -61,8 +75,7 @@ namespace MyProject.Tests
             TestBench.Connect("3Sixty.1");
             _3Sixty.retrieveFile(TestBench.Folder + "Loud.360");
             _3Sixty.downloadFileToDevice();
-            _3Sixty.retrieveFile(TestBench.Template);
-            _3Sixty.retrieveFileFromDevice();
+            TestBench.ReloadFromDevice();
             _3Sixty.storeFile(TestBench.Folder);
             Assert.Equal(sent, File.ReadAllText(TestBench.Folder + "Loud.360"));
         }

@@ -1,4 +1,6 @@
+using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -47,13 +49,27 @@ namespace MyProject.Tests
                 TestBench.Click(selection, "Next");
             }
             Assert.Equal("File: Untitled", TestBench.Opened<Home>().Text);
-            _3Sixty.retrieveFile(TestBench.Template);
-            _3Sixty.retrieveFileFromDevice();
+            TestBench.ReloadFromDevice();
             Assert.True(_3Sixty.GetMixer(3));
             Assert.True(_3Sixty.GetMixer(4));
             Assert.False(_3Sixty.GetMixer(1));
             Assert.True(_3Sixty.GetStereoSum(6));
             Assert.False(_3Sixty.GetStereoSum(5));
+        }
+
+        [Fact]
+        public void CancelAtAnOemStepLandsOnMain()
+        {
+            TestBench.Offline();
+            using (Main main = new Main())
+            using (TestBench.Answer("New Installation", DialogResult.Yes, "OEM Integration", DialogResult.Yes, "Step 1 of 3", DialogResult.Cancel))
+            {
+                main.Show();
+                TestBench.Raise(TestBench.Control<PictureBox>(main, "newInstall"), "OnClick", EventArgs.Empty);
+                Assert.False(main.Visible);
+                Assert.Single(Application.OpenForms.OfType<Main>(), f => f.Visible && f != main);
+                Assert.Empty(Application.OpenForms.OfType<Home>());
+            }
         }
 
         class PaintedResponse : Response

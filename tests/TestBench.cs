@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -19,7 +20,9 @@ namespace MyProject.Tests
 
         static TestBench()
         {
-            string work = Path.Combine(Path.GetTempPath(), "3Sixty-tests-" + Guid.NewGuid().ToString("N"));
+            string work = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "work");
+            if (Directory.Exists(work))
+                Directory.Delete(work, true);
             Directory.CreateDirectory(work);
             Environment.CurrentDirectory = work;
             // Main asks for a click when it has to create the folder itself.
@@ -41,6 +44,13 @@ namespace MyProject.Tests
             Assert.True(MyBluetooth.Connect(device));
             MyBluetooth.SwitchDeviceMode(false);
             _3Sixty.downloadFileToDevice();
+        }
+
+        // Forgets the settings held here and reads the device's back.
+        public static void ReloadFromDevice()
+        {
+            _3Sixty.retrieveFile(Template);
+            _3Sixty.retrieveFileFromDevice();
         }
 
         public static void CloseForms()
@@ -69,6 +79,27 @@ namespace MyProject.Tests
         public static void Click(Form form, string menuText)
         {
             form.Menu.MenuItems.Cast<MenuItem>().Single(m => m.Text == menuText).PerformClick();
+        }
+
+        // Answers the message boxes the code shows, by their captions, as a user would click them;
+        // one it does not expect is cancelled, so that no test waits for a click.
+        public static readonly List<string> Answered = new List<string>();
+
+        public static Timer Answer(params object[] captionsAndAnswers)
+        {
+            Answered.Clear();
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    int i = Array.IndexOf(captionsAndAnswers, box.Text);
+                    Answered.Add(i >= 0 ? box.Text : "unexpected: " + box.Text);
+                    box.DialogResult = i >= 0 ? (DialogResult)captionsAndAnswers[i + 1] : DialogResult.Cancel;
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         public static T Opened<T>() where T : Form

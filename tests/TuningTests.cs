@@ -21,8 +21,7 @@ namespace MyProject.Tests
                 Assert.Equal("2.5kHz", TestBench.Control<Label>(eq, "label2").Text);
                 TestBench.Press(eq, Keys.Down);
             }
-            _3Sixty.retrieveFile(TestBench.Template);
-            _3Sixty.retrieveFileFromDevice();
+            TestBench.ReloadFromDevice();
             Assert.Equal(2, _3Sixty.Get_630Hz(1));
             Assert.Equal(2, _3Sixty.Get_630Hz(2));
             Assert.Equal(0, _3Sixty.Get_500Hz(1));
@@ -49,25 +48,38 @@ namespace MyProject.Tests
             Assert.Equal(2, _3Sixty.Get_800Hz(2));
         }
 
+        static void ClickOnHome(string pictureBox, params object[] answers)
+        {
+            using (Home home = new Home((byte)0))
+            using (TestBench.Answer(answers))
+                TestBench.Raise(TestBench.Control<PictureBox>(home, pictureBox), "OnClick", System.EventArgs.Empty);
+        }
+
         [Fact]
-        public void TheAuxEqTunesChannelSevenAlone()
+        public void AuxSwitchesTheDeviceToAuxModeAndTunesChannelSevenAlone()
         {
             TestBench.Connect("3Sixty.2");
-            MyBluetooth.SwitchDeviceMode(true);
-            using (EQ eq = new EQ(7))
-            {
-                Assert.Equal("Aux", TestBench.Control<Label>(eq, "label3").Text);
-                Assert.Equal("630Hz", TestBench.Control<Label>(eq, "label2").Text);
-                TestBench.Press(eq, Keys.Left);
-                TestBench.Press(eq, Keys.Left);
-                Assert.Equal("10kHz", TestBench.Control<Label>(eq, "label2").Text);
-                TestBench.Press(eq, Keys.Up);
-            }
+            ClickOnHome("pictureBox10", "Switch To Aux", DialogResult.No, "", DialogResult.OK);
+            Assert.Equal(new[] { "Switch To Aux", "" }, TestBench.Answered);
+            Assert.Empty(Application.OpenForms.OfType<EQ>());
+
+            ClickOnHome("pictureBox10", "Switch To Aux", DialogResult.Yes);
             Assert.True(MyBluetooth.GetDeviceMode());
-            _3Sixty.retrieveFile(TestBench.Template);
-            _3Sixty.retrieveFileFromDevice();
+            EQ eq = TestBench.Opened<EQ>();
+            Assert.Equal("Aux", TestBench.Control<Label>(eq, "label3").Text);
+            Assert.Equal("630Hz", TestBench.Control<Label>(eq, "label2").Text);
+            TestBench.Press(eq, Keys.Left);
+            TestBench.Press(eq, Keys.Left);
+            Assert.Equal("10kHz", TestBench.Control<Label>(eq, "label2").Text);
+            TestBench.Press(eq, Keys.Up);
+            TestBench.ReloadFromDevice();
             Assert.Equal(1, _3Sixty.Get_10000Hz(7));
             Assert.Equal(0, _3Sixty.Get_10000Hz(6));
+
+            TestBench.CloseForms();
+            ClickOnHome("pictureBox2", "Switch Modes", DialogResult.Yes);
+            Assert.False(MyBluetooth.GetDeviceMode());
+            Assert.Equal("Front", TestBench.Control<Label>(TestBench.Opened<EQ>(), "label3").Text);
         }
 
         [Fact]
@@ -80,8 +92,7 @@ namespace MyProject.Tests
                 Assert.Equal(3, frontLeft.Value);
                 frontLeft.Value = 5;
             }
-            _3Sixty.retrieveFile(TestBench.Template);
-            _3Sixty.retrieveFileFromDevice();
+            TestBench.ReloadFromDevice();
             Assert.Equal(5, _3Sixty.GetVolumeLevel(1));
             Assert.Equal(3, _3Sixty.GetVolumeLevel(2));
         }

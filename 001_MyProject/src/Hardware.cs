@@ -1,102 +1,18 @@
-using System;
-using System.Drawing;
-using System.Windows.Forms;
-
 namespace MyProject
 {
-	public class Hardware : System.Windows.Forms.Form
+	public class Hardware : InfoScreen
 	{
-		private System.Windows.Forms.MainMenu mainMenu1;
-		private System.Windows.Forms.MenuItem menuItem1;
-		private System.Windows.Forms.Label label1;
-		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.Label label3;
-		private System.Windows.Forms.Label label4;
-
 		public Hardware()
+			: base("Hardware Info", Lines())
 		{
-			InitializeComponent();
-			if (MyBluetooth.Connected)
-			{
-				label2.Text = "Device: 3Sixty." + MyBluetooth.GetLevel();
-				if (MyBluetooth.GetDeviceMode())
-					label3.Text = "Mode: Aux";
-				else
-					label3.Text = "Mode: Normal";
-				label4.Text = "File: " + MyBluetooth.GetDeviceFileName();
-			}
-			else
-				label2.Text = "No device connected";
 		}
 
-		private void InitializeComponent()
+		private static string[] Lines()
 		{
-			this.mainMenu1 = new System.Windows.Forms.MainMenu();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
-			this.label1 = new System.Windows.Forms.Label();
-			this.label2 = new System.Windows.Forms.Label();
-			this.label3 = new System.Windows.Forms.Label();
-			this.label4 = new System.Windows.Forms.Label();
-			this.SuspendLayout();
-			// 
-			// mainMenu1
-			// 
-			this.mainMenu1.MenuItems.Add(this.menuItem1);
-			// 
-			// menuItem1
-			// 
-			this.menuItem1.Text = "Back";
-			this.menuItem1.Click += new System.EventHandler(this.menuItem1_Click);
-			// 
-			// label1
-			// 
-			this.label1.Font = new System.Drawing.Font("Courier New", 14F, System.Drawing.FontStyle.Bold);
-			this.label1.Location = new System.Drawing.Point(6, 20);
-			this.label1.Name = "label1";
-			this.label1.Size = new System.Drawing.Size(468, 36);
-			this.label1.Text = "Hardware Info";
-			this.label1.TextAlign = System.Drawing.ContentAlignment.TopCenter;
-			// 
-			// label2
-			// 
-			this.label2.Location = new System.Drawing.Point(20, 100);
-			this.label2.Name = "label2";
-			this.label2.Size = new System.Drawing.Size(440, 30);
-			// 
-			// label3
-			// 
-			this.label3.Location = new System.Drawing.Point(20, 140);
-			this.label3.Name = "label3";
-			this.label3.Size = new System.Drawing.Size(440, 30);
-			// 
-			// label4
-			// 
-			this.label4.Location = new System.Drawing.Point(20, 180);
-			this.label4.Name = "label4";
-			this.label4.Size = new System.Drawing.Size(440, 30);
-			// 
-			// Hardware
-			// 
-			this.BackColor = System.Drawing.Color.Gray;
-			this.ClientSize = new System.Drawing.Size(480, 536);
-			this.Controls.Add(this.label4);
-			this.Controls.Add(this.label3);
-			this.Controls.Add(this.label2);
-			this.Controls.Add(this.label1);
-			this.ForeColor = System.Drawing.Color.White;
-			this.Location = new System.Drawing.Point(0, 52);
-			this.Menu = this.mainMenu1;
-			this.Name = "Hardware";
-			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
-			this.Text = "Hardware Info";
-			this.ResumeLayout(false);
-		}
-
-		private void menuItem1_Click(object sender, System.EventArgs e)
-		{
-			Main main = new Main();
-			main.Show();
-			this.Close();
+			if (!MyBluetooth.Connected)
+				return new string[] { "No device connected" };
+			string mode = MyBluetooth.GetDeviceMode() ? "Aux" : "Normal";
+			return new string[] { "Device: 3Sixty." + MyBluetooth.GetLevel(), "Mode: " + mode, "File: " + MyBluetooth.GetDeviceFileName() };
 		}
 	}
 }

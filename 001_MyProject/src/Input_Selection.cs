@@ -63,6 +63,7 @@ namespace MyProject
 				this.channelLabels[i].Name = "label" + (i + 2);
 				this.channelLabels[i].Size = new System.Drawing.Size(100, 30);
 				this.channelLabels[i].Text = channelNames[i];
+				this.channelLabels[i].TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 				this.mixerBoxes[i] = new System.Windows.Forms.CheckBox();
 				this.mixerBoxes[i].Location = new System.Drawing.Point(160, 100 + i * 60);
 				this.mixerBoxes[i].Name = "mixer" + (i + 1);

@@ -34,7 +34,7 @@ namespace MyProject
 			}
 			else
 			{
-				label1.Text = "Save File As";
+				label1.Text = "Save File";
 				menuItem2.Text = "Save";
 				listBox1.Hide();
 			}
@@ -74,7 +74,6 @@ namespace MyProject
 			// 
 			// listBox1
 			// 
-			this.listBox1.ForeColor = System.Drawing.Color.Black;
 			this.listBox1.Location = new System.Drawing.Point(6, 70);
 			this.listBox1.Name = "listBox1";
 			this.listBox1.Size = new System.Drawing.Size(468, 300);
