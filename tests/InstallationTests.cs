@@ -72,30 +72,23 @@ namespace MyProject.Tests
             }
         }
 
-        class PaintedResponse : Response
-        {
-            public PaintedResponse(byte channel) : base(channel) { }
-
-            public Bitmap Paint()
-            {
-                Bitmap bitmap = new Bitmap(ClientSize.Width, ClientSize.Height);
-                using (Graphics g = Graphics.FromImage(bitmap))
-                {
-                    g.Clear(BackColor);
-                    OnPaint(new PaintEventArgs(g, ClientRectangle));
-                }
-                return bitmap;
-            }
-        }
-
         [Fact]
-        public void TheResponseIsDrawnFromTheDevicesGraphOfTheChannel()
+        public void AfterAnOemSetupAChannelButtonDrawsThatChannelsResponseFromTheDevice()
         {
             TestBench.Connect("3Sixty.2");
             _3Sixty.Set_630Hz(5, 10);
-            using (PaintedResponse response = new PaintedResponse(5))
-            using (Bitmap graph = response.Paint())
+            _3Sixty.OEMSetup = true;
+            using (Home home = new Home((byte)0))
+                TestBench.Raise(TestBench.Control<PictureBox>(home, "pictureBox7"), "OnClick", EventArgs.Empty);
+            Response response = TestBench.Opened<Response>();
+            Assert.Equal("Center Response", TestBench.Control<Label>(response, "label1").Text);
+            using (Bitmap graph = new Bitmap(480, 536))
             {
+                using (Graphics g = Graphics.FromImage(graph))
+                {
+                    g.Clear(response.BackColor);
+                    TestBench.Raise(response, "OnPaint", new PaintEventArgs(g, response.ClientRectangle));
+                }
                 // 630Hz is the 16th band: +10 dB stands 120 pixels over the 0 dB line.
                 Assert.Equal(Color.Yellow.ToArgb(), graph.GetPixel(30 + 15 * 14, 250 - 120).ToArgb());
                 Assert.Equal(Color.Black.ToArgb(), graph.GetPixel(30 + 15 * 14, 250).ToArgb());

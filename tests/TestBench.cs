@@ -33,6 +33,7 @@ namespace MyProject.Tests
         {
             CloseForms();
             MyBluetooth.CloseConnection();
+            _3Sixty.OEMSetup = false;
             new Main().Dispose();
             _3Sixty.retrieveFile(Template);
         }
