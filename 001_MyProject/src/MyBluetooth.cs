@@ -158,8 +158,6 @@ namespace MyProject
 
 		public static bool GetDeviceMode()
 		{
-			if (!Connected)
-				return false;
 			WriteByte(24);
 			byte[] data = ReadData(false);
 			return data.Length > 1 && data[1] == 2;

@@ -17,9 +17,10 @@ namespace MyProject
 		{
 			InitializeComponent();
 			for (byte i = 0; i < 6; i++)
+			{
 				trackBars[i].Value = _3Sixty.GetVolumeLevel((byte)(i + 1));
-			for (byte i = 0; i < 6; i++)
 				trackBars[i].ValueChanged += new System.EventHandler(this.trackBar_ValueChanged);
+			}
 		}
 
 		private void InitializeComponent()
