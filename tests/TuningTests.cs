@@ -48,6 +48,33 @@ namespace MyProject.Tests
             Assert.Equal(2, _3Sixty.Get_800Hz(2));
         }
 
+        [Fact]
+        public void ATapOnARearChannelsHiddenFortyHertzStripChangesNoBand()
+        {
+            TestBench.Offline();
+            using (EQ eq = new EQ(3))
+            {
+                Cursor.Position = new Point(50, 215);
+                TestBench.Raise(eq, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 50, 163, 0));
+                TestBench.Raise(TestBench.Control<PictureBox>(eq, "pictureBox14"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 15, 5, 0));
+                Assert.Equal("0 dB", TestBench.Control<Label>(eq, "label1").Text);
+            }
+            Assert.Equal(0, _3Sixty.Get_630Hz(3));
+        }
+
+        [Fact]
+        public void TheLandscapeLayoutKeepsTheRightChannelButtonsInOneColumn()
+        {
+            TestBench.Offline();
+            using (EQ eq = new EQ(1))
+            using (Bitmap bitmap = new Bitmap(1, 1))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                TestBench.Raise(eq, "OnPaint", new PaintEventArgs(graphics, eq.ClientRectangle));
+                Assert.Equal(TestBench.Control<PictureBox>(eq, "pictureBox8").Left, TestBench.Control<PictureBox>(eq, "pictureBox9").Left);
+            }
+        }
+
         static void ClickOnHome(string pictureBox, params object[] answers)
         {
             using (Home home = new Home((byte)0))

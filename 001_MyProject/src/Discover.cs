@@ -18,7 +18,9 @@ namespace MyProject
 		{
 			InitializeComponent();
 			Cursor.Current = Cursors.WaitCursor;
-			devices = new BluetoothClient().DiscoverDevices();
+			BluetoothClient client = new BluetoothClient();
+			devices = client.DiscoverDevices();
+			client.Close();
 			foreach (BluetoothDeviceInfo device in devices)
 				listBox1.Items.Add(device.DeviceName + "    " + device.DeviceAddress.ToString());
 			Cursor.Current = Cursors.Default;

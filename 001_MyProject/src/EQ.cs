@@ -314,7 +314,7 @@ namespace MyProject
 			{
 				if(System.Windows.Forms.Control.MousePosition.Y > 116 &&
 					System.Windows.Forms.Control.MousePosition.Y < 376 &&
-					System.Windows.Forms.Control.MousePosition.X > 60 + screenOffset &&
+					System.Windows.Forms.Control.MousePosition.X > (channel < 3 ? 60 : 120) + screenOffset &&
 					System.Windows.Forms.Control.MousePosition.X < 440 + screenOffset)
 				{
 					if(System.Windows.Forms.Control.MousePosition.Y < 166)
@@ -555,7 +555,7 @@ namespace MyProject
 			pictureBox6.Location = new Point(482, 396-242);
 			pictureBox8.Location = new Point(594, 396-242);
 			pictureBox7.Location = new Point(482, 444-242);
-			pictureBox9.Location = new Point(494, 444-242);
+			pictureBox9.Location = new Point(594, 444-242);
 			pictureBox11.Location = new Point(540, 218);
 			pictureBox13.Location = new Point(438, 392-242);
 			pictureBox5.Location = new Point(512, 336-242);

@@ -133,7 +133,7 @@ namespace MyProject
 			WriteByte((byte)(value + 1));
 		}
 
-		// Per band its frequency in Hz and its level in dB; no points while not connected.
+		// Per band its frequency in Hz and its level in dB; no points while not connected or without a whole reply.
 		public static int[,] GetGraphData(byte channel)
 		{
 			if (!Connected)
@@ -141,6 +141,8 @@ namespace MyProject
 			WriteByte(27);
 			WriteByte(channel);
 			byte[] data = ReadData(false);
+			if (data.Length < 32)
+				return new int[0, 2];
 			int[,] graph = new int[31, 2];
 			for (int i = 0; i < 31; i++)
 			{
