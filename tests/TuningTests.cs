@@ -28,16 +28,22 @@ namespace MyProject.Tests
             Assert.Equal(-1, _3Sixty.Get_2500Hz(2));
         }
 
+        // Presses and releases the stylus at a screen position: EQ reads the pointer's screen position.
+        static void Tap(EQ eq, int x, int y)
+        {
+            Cursor.Position = new Point(x, y);
+            TestBench.Raise(eq, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x, y - 52, 0));
+            TestBench.Raise(TestBench.Control<PictureBox>(eq, "pictureBox14"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 15, 5, 0));
+        }
+
         [Fact]
         public void DraggingAKnobSeveralStepsMovesItsNeighbourBands()
         {
             TestBench.Offline();
             using (EQ eq = new EQ(1))
             {
-                // Over the 630Hz knob, four steps up: the code reads the pointer's screen position.
-                Cursor.Position = new Point(235, 215);
-                TestBench.Raise(eq, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 235, 163, 0));
-                TestBench.Raise(TestBench.Control<PictureBox>(eq, "pictureBox14"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 15, 5, 0));
+                // Over the 630Hz knob, four steps up.
+                Tap(eq, 235, 215);
                 Assert.Equal("4 dB", TestBench.Control<Label>(eq, "label1").Text);
             }
             Assert.Equal(4, _3Sixty.Get_630Hz(1));
@@ -54,9 +60,7 @@ namespace MyProject.Tests
             TestBench.Offline();
             using (EQ eq = new EQ(3))
             {
-                Cursor.Position = new Point(50, 215);
-                TestBench.Raise(eq, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 50, 163, 0));
-                TestBench.Raise(TestBench.Control<PictureBox>(eq, "pictureBox14"), "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 15, 5, 0));
+                Tap(eq, 50, 215);
                 Assert.Equal("0 dB", TestBench.Control<Label>(eq, "label1").Text);
             }
             Assert.Equal(0, _3Sixty.Get_630Hz(3));
