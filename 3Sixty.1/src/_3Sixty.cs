@@ -109,18 +109,18 @@ namespace MyProject
                     _20000Hz[i - 1] = (byte)(data[31] - 1);
                     if (i < 7)
                     {
-                        Mixer[i - 1] = convertIntToBool((int)data[32] - 1);
+                        Mixer[i - 1] = convertIntToBool(data[32] - 1);
                         VolumeLevel[i - 1] = (byte)(data[33] - 1);
                         Filter[i - 1] = (byte)(data[34] - 1);
                         FreqHigh[i - 1] = (byte)(data[35] - 1);
                         FreqLow[i - 1] = (byte)(data[37] - 1);//36 is error bits
                         Delay[i - 1] = (byte)(data[39] - 1);//38 is error bits
-                        Mute[i - 1] = convertIntToBool((int)data[40] - 1);
-                        Slope[i - 1] = convertIntToBool((int)data[42] - 1);//41 is error bits
-                        EqLink[i - 1] = convertIntToBool((int)data[43] - 1);
-                        LevelLink[i - 1] = convertIntToBool((int)data[44] - 1);
-                        XoverLink[i - 1] = convertIntToBool((int)data[45] - 1);
-                        StereoSum[i - 1] = convertIntToBool((int)data[46] - 1);
+                        Mute[i - 1] = convertIntToBool(data[40] - 1);
+                        Slope[i - 1] = convertIntToBool(data[42] - 1);//41 is error bits
+                        EqLink[i - 1] = convertIntToBool(data[43] - 1);
+                        LevelLink[i - 1] = convertIntToBool(data[44] - 1);
+                        XoverLink[i - 1] = convertIntToBool(data[45] - 1);
+                        StereoSum[i - 1] = convertIntToBool(data[46] - 1);
                     }
                 }
             }
@@ -178,7 +178,7 @@ namespace MyProject
 				MyBluetooth.WriteByte( (byte)(FreqHigh[i-1] + 1) );
 				MyBluetooth.WriteByte(  1) ;
 				MyBluetooth.WriteByte( (byte)(FreqLow[i-1]+1) );
-				MyBluetooth.WriteByte( (byte)(63) );
+				MyBluetooth.WriteByte( 63 );
 				MyBluetooth.WriteByte( (byte)(Delay[i-1]+1) );
 				MyBluetooth.WriteByte( (byte)(convertBoolToInt(Mute[i-1]) +1) );
 				MyBluetooth.WriteByte( 1 ) ;
@@ -480,12 +480,12 @@ namespace MyProject
         public static int Get_12500Hz(byte channel) { return _12500Hz[channel-1]-10; }
         public static int Get_16000Hz(byte channel) { return _16000Hz[channel-1]-10; }
         public static int Get_20000Hz(byte channel) { return _20000Hz[channel-1]-10; }
-        public static bool GetMixer(byte channel) { bool x = Mixer[channel - 1];return x; }
+        public static bool GetMixer(byte channel) { return Mixer[channel - 1]; }
         public static void SetMixer(byte channel,bool value)
         {
             Mixer[channel - 1]=value;
         }
-        public static bool GetStereoSum(byte channel) { bool x = StereoSum[channel - 1]; return x; }
+        public static bool GetStereoSum(byte channel) { return StereoSum[channel - 1]; }
         public static void SetSeteroSum(byte channel,bool value)
         {
             StereoSum[channel - 1]=value;
@@ -644,7 +644,7 @@ namespace MyProject
                 else SetDelay(6,0);
         }
 
-        public static bool GetMute(byte channel) { bool x = Mute[channel - 1]; return x; }
+        public static bool GetMute(byte channel) { return Mute[channel - 1]; }
         public static void SetMute(byte channel,bool value) {
             Mute[channel - 1]=value;
             MyBluetooth.SendCoeffecients(channel, (byte)Parm.MUTE, (byte)convertBoolToInt(Mute[channel - 1]));
@@ -658,7 +658,7 @@ namespace MyProject
             }
 
         }
-        public static bool GetSlope(byte channel) { bool x = Slope[channel - 1]; return x; }
+        public static bool GetSlope(byte channel) { return Slope[channel - 1]; }
         public static string GetSlopeString(byte channel) { if (Slope[channel - 1] == false) return "12"; return "24"; }
         public static void SetSlope(byte channel, bool value) {
             Slope[channel - 1] = value;
@@ -672,7 +672,7 @@ namespace MyProject
                 }
             }
         }
-        public static bool GetLevelLink(byte channel) { bool x = LevelLink[channel - 1]; return x; }
+        public static bool GetLevelLink(byte channel) { return LevelLink[channel - 1]; }
         public static void SetLevelLink(byte channel,bool value) {
             LevelLink[channel - 1]=value;
             MyBluetooth.SendCoeffecients(channel, (byte)Parm.LEVELLINK, (byte)convertBoolToInt(LevelLink[channel-1]));
@@ -685,8 +685,7 @@ namespace MyProject
         }
         public static bool GetEqLink(byte channel) {
             if (channel == 7) return false;
-            bool x = EqLink[channel - 1];
-            return x;
+            return EqLink[channel - 1];
         }
         public static void SetEqLink(byte channel,bool value) {
             EqLink[channel - 1]=value;
@@ -699,8 +698,7 @@ namespace MyProject
         
         }
         public static bool GetXoverLink(byte channel) {
-            bool x = XoverLink[channel - 1];
-            return x;
+            return XoverLink[channel - 1];
         }
         public static void SetXoverLink(byte channel,bool value) {
             XoverLink[channel - 1]=value;
@@ -1175,8 +1173,7 @@ namespace MyProject
         {
             if (data < 10)
             {
-                string str = data.ToString();
-                return "0" + str;
+                return "0" + data.ToString();
             }
             return data.ToString();
         }
@@ -1187,14 +1184,11 @@ namespace MyProject
         }
         private static byte ConvertStringToByte(String str)
         {
-            char[] Ch = str.ToCharArray();
-            byte data=(byte)((Ch[0]-'0')*10+(Ch[1]-'0'));
-            return data;
+            return (byte)((str[0]-'0')*10+(str[1]-'0'));
         }
         private static bool ConvertStringToBool(String str)
         {
-            char[] Ch = str.ToCharArray();
-            byte data = (byte)((Ch[0] - '0') * 10 + (Ch[1] - '0'));
+            byte data = (byte)((str[0] - '0') * 10 + (str[1] - '0'));
             if (data == 0) return false;
             return true;
         }
