@@ -57,35 +57,35 @@ namespace MyProject
 
 		public EQ(byte Lchannel)
 		{
-			string Lvolume = null;
+			string channelName = null;
 
 			channel = Lchannel;
 
 			switch(channel)
 			{
 				case 1:
-					Lvolume = "Front";
+					channelName = "Front";
 					break;
 				case 2:
-					Lvolume = "Front";
+					channelName = "Front";
 					break;
 				case 3:
-					Lvolume = "Rear";
+					channelName = "Rear";
 					screenOffset = -40;
 					break;
 				case 4:
-					Lvolume = "Rear";
+					channelName = "Rear";
 					screenOffset = -40;
 					break;
 				case 5:
-					Lvolume = "Center";
+					channelName = "Center";
 					screenOffset = -40;
 					break;
 				case 6:
-					Lvolume = "Subwoofer";
+					channelName = "Subwoofer";
 					break;
 				case 7:
-					Lvolume = "Aux";
+					channelName = "Aux";
 					screenOffset = -40;
 					break;
 				default:
@@ -126,7 +126,7 @@ namespace MyProject
 			// Reset the title
 			this.Text = "3Sixty.1";
 
-			label3.Text = Lvolume;
+			label3.Text = channelName;
 			RefreshEQ();
 			justInitialized = false;
 		}
@@ -135,17 +135,17 @@ namespace MyProject
 		{
 			if(channel != 6)
 			{
-				if(channel < 3) pictureBox1.Location = new Point(72 + screenOffset, 194 - 8*(int)eqTemp[0]);
+				if(channel < 3) pictureBox1.Location = new Point(72 + screenOffset, 194 - 8*eqTemp[0]);
 				else pictureBox1.Hide();
-				pictureBox4.Location = new Point(146 + screenOffset, 194 - 8*(int)eqTemp[1]);
-				pictureBox14.Location = new Point(220 + screenOffset, 194 - 8*(int)eqTemp[2]);
-				pictureBox15.Location = new Point(294 + screenOffset, 194 - 8*(int)eqTemp[3]);
-				pictureBox16.Location = new Point(368 + screenOffset, 194 - 8*(int)eqTemp[4]);
+				pictureBox4.Location = new Point(146 + screenOffset, 194 - 8*eqTemp[1]);
+				pictureBox14.Location = new Point(220 + screenOffset, 194 - 8*eqTemp[2]);
+				pictureBox15.Location = new Point(294 + screenOffset, 194 - 8*eqTemp[3]);
+				pictureBox16.Location = new Point(368 + screenOffset, 194 - 8*eqTemp[4]);
 			}
 			else
 			{
-				pictureBox1.Location = new Point(175, 194 - 8*(int)eqTemp[0]);
-				pictureBox4.Location = new Point(250, 194 - 8*(int)eqTemp[1]);
+				pictureBox1.Location = new Point(175, 194 - 8*eqTemp[0]);
+				pictureBox4.Location = new Point(250, 194 - 8*eqTemp[1]);
 				pictureBox14.Hide();
 				pictureBox15.Hide();
 				pictureBox16.Hide();
@@ -191,7 +191,7 @@ namespace MyProject
 
 
 
-		private void Form1_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void EQ_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			byte low, high;
 
@@ -203,10 +203,10 @@ namespace MyProject
 
 			if (e.KeyCode == Keys.Up)
 			{     
-				if(eqTemp[(int)freqPointer] < 10)
+				if(eqTemp[freqPointer] < 10)
 				{
-					eqTemp[(int)freqPointer]++;
-					label1.Text = eqTemp[(int)freqPointer].ToString() + " dB";
+					eqTemp[freqPointer]++;
+					label1.Text = eqTemp[freqPointer].ToString() + " dB";
 					EQ_MouseUp(sender, null);
 					RefreshEQ();
 				}
@@ -214,10 +214,10 @@ namespace MyProject
 
 			if(e.KeyCode == Keys.Down)
 			{    
-				if(eqTemp[(int)freqPointer] > -10)
+				if(eqTemp[freqPointer] > -10)
 				{
-					eqTemp[(int)freqPointer]--;
-					label1.Text = eqTemp[(int)freqPointer].ToString() + " dB";
+					eqTemp[freqPointer]--;
+					label1.Text = eqTemp[freqPointer].ToString() + " dB";
 					EQ_MouseUp(sender, null);
 					RefreshEQ();
 				}
@@ -227,8 +227,8 @@ namespace MyProject
 			{ 
 				if(freqPointer > low) freqPointer--;
 				else freqPointer = high;
-				if(channel != 6) label2.Text = freqList[(int)freqPointer];
-				else label2.Text = freqListSub[(int)freqPointer];
+				if(channel != 6) label2.Text = freqList[freqPointer];
+				else label2.Text = freqListSub[freqPointer];
 				label1.Text = GetLevel(freqPointer).ToString() + " dB";
 			}
 
@@ -236,8 +236,8 @@ namespace MyProject
 			{    
 				if(freqPointer < high) freqPointer++;
 				else freqPointer = low;
-				if(channel != 6) label2.Text = freqList[(int)freqPointer];
-				else label2.Text = freqListSub[(int)freqPointer];
+				if(channel != 6) label2.Text = freqList[freqPointer];
+				else label2.Text = freqListSub[freqPointer];
 				label1.Text = GetLevel(freqPointer).ToString() + " dB";
 			}
        
@@ -248,10 +248,10 @@ namespace MyProject
 
 		private void menuItem2_Click(object sender, System.EventArgs e)
 		{
-			Home EQ = new Home((byte)0);
+			Home home = new Home((byte)0);
 			//Jump to Main Menu
 
-			EQ.Show();
+			home.Show();
 			this.Close();
 		}
 
@@ -265,50 +265,50 @@ namespace MyProject
 
 		private void pictureBox6_Click(object sender, System.EventArgs e)
 		{
-			EQ Form2 = new EQ(1);
-			Form2.Show();
+			EQ eq = new EQ(1);
+			eq.Show();
 			this.Close();
 		}
 
 		private void pictureBox8_Click(object sender, System.EventArgs e)
 		{
-			EQ Form2 = new EQ(2);
-			Form2.Show();
+			EQ eq = new EQ(2);
+			eq.Show();
 			this.Close();
 		}
 
 		private void pictureBox7_Click(object sender, System.EventArgs e)
 		{
-			EQ Form2 = new EQ(3);
-			Form2.Show();
+			EQ eq = new EQ(3);
+			eq.Show();
 			this.Close();
 		}
 
 		private void pictureBox9_Click(object sender, System.EventArgs e)
 		{
-			EQ Form2 = new EQ(4);
-			Form2.Show();
+			EQ eq = new EQ(4);
+			eq.Show();
 			this.Close();
 		}
 
 		private void pictureBox10_Click(object sender, System.EventArgs e)
 		{
-			EQ Form2 = new EQ(5);
-			Form2.Show();
+			EQ eq = new EQ(5);
+			eq.Show();
 			this.Close();
 		}
 
 		private void pictureBox11_Click(object sender, System.EventArgs e)
 		{
-			EQ Form2 = new EQ(6);
-			Form2.Show();
+			EQ eq = new EQ(6);
+			eq.Show();
 			this.Close();
 		}
 
 		private void EQ_MouseDown(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
 			int mousePosY;
-			Undo undoThingy;
+			Undo undo;
 
 			if(channel != 6)
 			{
@@ -387,8 +387,8 @@ namespace MyProject
 					{
 						label1.Text = OutputLevel.ToString() + " dB";
 
-						undoThingy = new Undo((int)freqPointer, channel, (int)eqTemp[freqPointer], OutputLevel);
-						undoList.Add(undoThingy);
+						undo = new Undo(freqPointer, channel, eqTemp[freqPointer], OutputLevel);
+						undoList.Add(undo);
 						eqTemp[freqPointer] = OutputLevel;
 					}
 				}
@@ -450,8 +450,8 @@ namespace MyProject
 					{
 						label1.Text = OutputLevel.ToString() + " dB";
 
-						undoThingy = new Undo((int)freqPointer, channel, (int)eqTemp[freqPointer], OutputLevel);
-						undoList.Add(undoThingy);
+						undo = new Undo(freqPointer, channel, eqTemp[freqPointer], OutputLevel);
+						undoList.Add(undo);
 						eqTemp[freqPointer] = OutputLevel;
 					}
 				}
@@ -814,7 +814,7 @@ namespace MyProject
 			this.Name = "EQ";
 			this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.EQ_MouseDown);
 			this.Paint += new System.Windows.Forms.PaintEventHandler(this.EQ_Paint);
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.Form1_KeyDown);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.EQ_KeyDown);
 			this.ResumeLayout(false);
 
 		}
