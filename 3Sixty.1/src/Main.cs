@@ -514,7 +514,7 @@ namespace MyProject
 			this.newInstall.Name = "newInstall";
 			this.newInstall.Size = new System.Drawing.Size(180, 90);
 			this.newInstall.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-			this.newInstall.Click += new System.EventHandler(this.pictureBox8_Click);
+			this.newInstall.Click += new System.EventHandler(this.newInstall_Click);
 			// 
 			// exit
 			// 
@@ -523,7 +523,7 @@ namespace MyProject
 			this.exit.Name = "exit";
 			this.exit.Size = new System.Drawing.Size(180, 90);
 			this.exit.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-			this.exit.Click += new System.EventHandler(this.pictureBox7_Click);
+			this.exit.Click += new System.EventHandler(this.exit_Click);
 			// 
 			// hardwareInfo
 			// 
@@ -532,7 +532,7 @@ namespace MyProject
 			this.hardwareInfo.Name = "hardwareInfo";
 			this.hardwareInfo.Size = new System.Drawing.Size(180, 90);
 			this.hardwareInfo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-			this.hardwareInfo.Click += new System.EventHandler(this.pictureBox5_Click);
+			this.hardwareInfo.Click += new System.EventHandler(this.hardwareInfo_Click);
 			// 
 			// commInfo
 			// 
@@ -541,7 +541,7 @@ namespace MyProject
 			this.commInfo.Name = "commInfo";
 			this.commInfo.Size = new System.Drawing.Size(180, 90);
 			this.commInfo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-			this.commInfo.Click += new System.EventHandler(this.pictureBox4_Click);
+			this.commInfo.Click += new System.EventHandler(this.commInfo_Click);
 			// 
 			// tuneSystem
 			// 
@@ -550,7 +550,7 @@ namespace MyProject
 			this.tuneSystem.Name = "tuneSystem";
 			this.tuneSystem.Size = new System.Drawing.Size(180, 90);
 			this.tuneSystem.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-			this.tuneSystem.Click += new System.EventHandler(this.menuItem4_Click);
+			this.tuneSystem.Click += new System.EventHandler(this.tuneSystem_Click);
 			// 
 			// mainMenu1
 			// 
@@ -589,7 +589,7 @@ namespace MyProject
 
 		#endregion
 		
-		private void menuItem2_Click(object sender, System.EventArgs e)
+		private void oemInstallation_Click(object sender, System.EventArgs e)
 		{
 			
 			DialogResult result;
@@ -608,7 +608,7 @@ namespace MyProject
 			}
 		}
 
-		private void menuItem5_Click(object sender, System.EventArgs e)
+		private void aftermarketInstallation_Click(object sender, System.EventArgs e)
 		{
 			
 			DialogResult result;
@@ -668,7 +668,7 @@ namespace MyProject
 		{
 		}
 
-		private void menuItem4_Click(object sender, System.EventArgs e)
+		private void tuneSystem_Click(object sender, System.EventArgs e)
 		{
 			
 			
@@ -715,7 +715,7 @@ namespace MyProject
 			
 		}
 
-		private void pictureBox5_Click(object sender, System.EventArgs e)
+		private void hardwareInfo_Click(object sender, System.EventArgs e)
 		{
 			Hardware win = new Hardware();
 			win.Show();
@@ -723,20 +723,20 @@ namespace MyProject
 			
 		}
 
-		private void pictureBox4_Click(object sender, System.EventArgs e)
+		private void commInfo_Click(object sender, System.EventArgs e)
 		{
 			CommPort win = new CommPort();
 			win.Show();
 			this.Hide();
 		}
 
-		private void pictureBox7_Click(object sender, System.EventArgs e)
+		private void exit_Click(object sender, System.EventArgs e)
 		{
 			MyBluetooth.CloseConnection();
 			Application.Exit();
 		}
 
-		private void pictureBox8_Click(object sender, System.EventArgs e)
+		private void newInstall_Click(object sender, System.EventArgs e)
 		{
 			DialogResult result;
 			result = MessageBox.Show("Does your system have a OEM source?",
@@ -747,7 +747,7 @@ namespace MyProject
 			if(result == DialogResult.Yes)
 			{
 				_3Sixty.OEMSetup = true;
-				this.menuItem2_Click(sender,e);
+				this.oemInstallation_Click(sender,e);
 			}
 			else
 			{
@@ -758,7 +758,7 @@ namespace MyProject
 				MessageBoxDefaultButton.Button1);
 				if(result == DialogResult.Yes)
 				{
-					this.menuItem5_Click(sender,e);
+					this.aftermarketInstallation_Click(sender,e);
 				}
 			}
 		}

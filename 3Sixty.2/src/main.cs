@@ -329,7 +329,7 @@ namespace MyProject
             this.tuneSystem.Name = "tuneSystem";
             this.tuneSystem.Size = new System.Drawing.Size(180, 90);
             this.tuneSystem.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.tuneSystem.Click += new System.EventHandler(this.menuItem4_Click);
+            this.tuneSystem.Click += new System.EventHandler(this.tuneSystem_Click);
             // 
             // loadFile
             // 
@@ -338,7 +338,7 @@ namespace MyProject
             this.loadFile.Name = "loadFile";
             this.loadFile.Size = new System.Drawing.Size(180, 90);
             this.loadFile.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.loadFile.Click += new System.EventHandler(this.pictureBox3_Click);
+            this.loadFile.Click += new System.EventHandler(this.loadFile_Click);
             // 
             // commInfo
             // 
@@ -347,7 +347,7 @@ namespace MyProject
             this.commInfo.Name = "commInfo";
             this.commInfo.Size = new System.Drawing.Size(180, 90);
             this.commInfo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.commInfo.Click += new System.EventHandler(this.pictureBox4_Click);
+            this.commInfo.Click += new System.EventHandler(this.commInfo_Click);
             // 
             // hardwareInfo
             // 
@@ -356,7 +356,7 @@ namespace MyProject
             this.hardwareInfo.Name = "hardwareInfo";
             this.hardwareInfo.Size = new System.Drawing.Size(180, 90);
             this.hardwareInfo.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.hardwareInfo.Click += new System.EventHandler(this.pictureBox5_Click);
+            this.hardwareInfo.Click += new System.EventHandler(this.hardwareInfo_Click);
             // 
             // exit
             // 
@@ -365,7 +365,7 @@ namespace MyProject
             this.exit.Name = "exit";
             this.exit.Size = new System.Drawing.Size(180, 90);
             this.exit.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.exit.Click += new System.EventHandler(this.pictureBox7_Click);
+            this.exit.Click += new System.EventHandler(this.exit_Click);
             // 
             // newInstall
             // 
@@ -374,7 +374,7 @@ namespace MyProject
             this.newInstall.Name = "newInstall";
             this.newInstall.Size = new System.Drawing.Size(180, 90);
             this.newInstall.SizeMode = System.Windows.Forms.PictureBoxSizeMode.StretchImage;
-            this.newInstall.Click += new System.EventHandler(this.pictureBox8_Click);
+            this.newInstall.Click += new System.EventHandler(this.newInstall_Click);
             // 
             // TitleBlock
             // 
@@ -534,7 +534,7 @@ namespace MyProject
 			}
 		}
 
-		private void menuItem2_Click(object sender, EventArgs e)
+		private void oemInstallation_Click(object sender, EventArgs e)
 		{
 			DialogResult response = MessageBox.Show("You have chosen a new installation for an OEM source unit.  This means 3Sixty is connected to a factory radio, is this correct?", "OEM Integration", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 			if (response == DialogResult.Yes)
@@ -545,7 +545,7 @@ namespace MyProject
 			}			
 		}
 
-		private void menuItem5_Click(object sender, EventArgs e)
+		private void aftermarketInstallation_Click(object sender, EventArgs e)
 		{
 			DialogResult response = MessageBox.Show("You have chosen a new installation for an Aftermarket source unit.  Is this correct?", "EQ Setup", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 			if (response == DialogResult.Yes)
@@ -575,7 +575,7 @@ namespace MyProject
 		private void menuItem3_Click(object sender, EventArgs e)
 		{}
 
-		private void menuItem4_Click(object sender, EventArgs e)
+		private void tuneSystem_Click(object sender, EventArgs e)
 		{
 			Home homeForm = new Home();
 			homeForm.Show();
@@ -606,45 +606,45 @@ namespace MyProject
 		private void pictureBox2_Click(object sender, EventArgs e)
 		{}
 
-		private void pictureBox5_Click(object sender, EventArgs e)
+		private void hardwareInfo_Click(object sender, EventArgs e)
 		{
 			Hardware hardwareForm = new Hardware();
 			hardwareForm.Show();
 			this.Hide();
 		}
 
-		private void pictureBox4_Click(object sender, EventArgs e)
+		private void commInfo_Click(object sender, EventArgs e)
 		{
 			CommPort commForm = new CommPort();
 			commForm.Show();
 			this.Hide();
 		}
 
-		private void pictureBox7_Click(object sender, EventArgs e)
+		private void exit_Click(object sender, EventArgs e)
 		{
 			MyBluetooth.CloseConnection();
 			Application.Exit();
 		}
 
-		private void pictureBox8_Click(object sender, EventArgs e)
+		private void newInstall_Click(object sender, EventArgs e)
 		{
 			DialogResult response = MessageBox.Show("Does your system have a OEM source?", "New Installation", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 			if (response == DialogResult.Yes)
 			{
 				_3Sixty.OEMSetup = true;
-				menuItem2_Click(sender, e);
+				oemInstallation_Click(sender, e);
 			}
 			else
 			{
 				response = MessageBox.Show("Does your system have an aftermarket source?", "New Installation", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 				if (response == DialogResult.Yes)
 				{
-					menuItem5_Click(sender, e);
+					aftermarketInstallation_Click(sender, e);
 				}
 			}
 		}
 
-		private void pictureBox3_Click(object sender, EventArgs e)
+		private void loadFile_Click(object sender, EventArgs e)
 		{
 			FileNav openForm = new FileNav("open");
 			openForm.Show();
