@@ -106,7 +106,6 @@ namespace MyProject
     {
       while (true)
       {
-        MouseEventArgs M = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
         Thread.Sleep(30000);//30 seconds
       }
     }
