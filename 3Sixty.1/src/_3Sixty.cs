@@ -322,7 +322,7 @@ namespace MyProject
             {
             sw.WriteLine("========================================================");
             sw.WriteLine("//\t\t\tTorvovel Rennotec\t\t\t\t\\\\");
-            sw.WriteLine("//\t\t  _3Sixty Configuration File\t\t\t\\\\");
+            sw.WriteLine("//\t\t  3Sixty Configuration File\t\t\t\\\\");
             sw.WriteLine("//\t\t\t\t\t\t\t\t\t\\\\");
             sw.WriteLine("//\tDo not make any changes to this file, doing\t\\\\");
             sw.WriteLine("//\tso may produce undesirable results.\t\t\t\\\\");

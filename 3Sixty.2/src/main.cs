@@ -505,10 +505,10 @@ namespace MyProject
 				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_500Hz");
 				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_630Hz");
 				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_800Hz");
-				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_1100Hz");
+				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_1000Hz");
 				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_1250Hz");
 				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_1600Hz");
-				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_2100Hz");
+				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_2000Hz");
 				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_2500Hz");
 				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_3150Hz");
 				sw.WriteLine("10\t10\t10\t10\t10\t10\t10\t_4000Hz");
