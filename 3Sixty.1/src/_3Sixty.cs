@@ -1188,7 +1188,7 @@ namespace MyProject
         }
         private static bool ConvertStringToBool(String str)
         {
-            byte data = (byte)((str[0] - '0') * 10 + (str[1] - '0'));
+            byte data = ConvertStringToByte(str);
             if (data == 0) return false;
             return true;
         }
